@@ -483,7 +483,7 @@ namespace MercatorDotNet
 					
 				// Line breaks and tabs are stored as {retlf} and {tab}; Prepare reverses both, so
 				// these tokens must stay the same in both places.
-				dr["Module"]=module.Text.Replace("\r\n","{retlf}").Replace("\t","{tab}");
+				dr["Module"]=module.Text.Replace("\r\n","{retlf}").Replace("\n","{retlf}").Replace("\t","{tab}");
 				dt.Rows.Add(dr);
 
 				// The schema is written so PCount reads back as int; Prepare unboxes it with a
