@@ -419,11 +419,11 @@ namespace MercatorDotNet
 		private string AddDir(string f)
 		{
 			
-			// A path starting with two backslashes or with a colon as its second character is kept
-			// as absolute; otherwise it is made relative to DirMerc, e.g. "x.dll" becomes DirMerc
-			// + "\x.dll". Strings shorter than two characters make Substring throw, which the
-			// caller's catch reports as not an assembly.
-			if (f.Substring(0,2)!="\\\\" & f.Substring(1,1)!=":")
+			// A path starting with two backslashes, with a colon as its second character or rooted
+			// on this system (such as "/h/x.dll") is kept as absolute; otherwise it is made relative
+			// to DirMerc, e.g. "x.dll" becomes DirMerc + "\x.dll". Strings shorter than two
+			// characters make Substring throw, which the caller's catch reports as not an assembly.
+			if (f.Substring(0,2)!="\\\\" & f.Substring(1,1)!=":" & !Path.IsPathRooted(f))
 				f=DirMerc+"\\" + f;
 
 			return f;

@@ -172,6 +172,19 @@ public class FormOpenAssemblyTests : IDisposable
 	}
 
 	[Fact]
+	public void FullPathInsideDirMercOpensAndIsStoredRelative()
+	{
+		TypeAssembly(Path.Combine(dir, TestDll));
+		Assert.Equal("Acme.Calc", Field("comboBoxClass").Text);
+
+		Choose("comboBoxMember", "Clear", "comboBox2_SelectionChangeCommitted");
+		Click("ok");
+
+		form = Open();
+		Assert.Equal(TestDll, Field("dll").Text);
+	}
+
+	[Fact]
 	public void ChoosingClassListsOnlyItsMembers()
 	{
 		TypeAssembly(TestDll);
