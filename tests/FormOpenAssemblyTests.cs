@@ -236,7 +236,9 @@ public class FormOpenAssemblyTests : IDisposable
 		Click("ok");
 
 		Assert.True(form.IsDisposed);
-		DataRow row = ReadLink();
+		DataTable written = new DataTable();
+		written.ReadXml(link);
+		DataRow row = written.Rows[0];
 		Assert.Equal(TestDll, row["Dll"]);
 		Assert.Equal(2, row["Pcount"]);
 		Assert.Equal("a{retlf}b{retlf}{tab}c", row["Module"]);
@@ -247,13 +249,6 @@ public class FormOpenAssemblyTests : IDisposable
 		Assert.Equal("x", Field("iparams").Text);
 		Assert.Equal("a\r\nb\r\n\tc", Field("module").Text);
 		Assert.Equal(new[] { "1", "2" }, Visible("option"));
-	}
-
-	DataRow ReadLink()
-	{
-		DataTable dt = new DataTable();
-		dt.ReadXml(link);
-		return dt.Rows[0];
 	}
 
 	[Fact]
