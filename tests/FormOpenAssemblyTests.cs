@@ -16,6 +16,7 @@ public class FormOpenAssemblyTests : IDisposable
 	readonly string link;
 	readonly Timer closer = new Timer { Interval = 50 };
 	string message;
+	string picked;
 	FormOpenAssembly form;
 
 	public FormOpenAssemblyTests()
@@ -24,6 +25,7 @@ public class FormOpenAssemblyTests : IDisposable
 		Directory.SetCurrentDirectory(dir);
 		link = Path.Combine(dir, Guid.NewGuid() + ".mai");
 		// A message box is modal: this timer, ticking in its loop, keeps its text and closes it.
+		// In the file dialog of "..." it types the path in picked and presses Open.
 		closer.Tick += (s, e) =>
 		{
 			foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
@@ -31,6 +33,11 @@ public class FormOpenAssemblyTests : IDisposable
 				{
 					message = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
 					open.Close();
+				}
+				else if (open.GetType().Name == "DialogForm")
+				{
+					open.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = picked;
+					open.AcceptButton.PerformClick();
 				}
 		};
 		closer.Start();
@@ -182,6 +189,16 @@ public class FormOpenAssemblyTests : IDisposable
 
 		form = Open();
 		Assert.Equal(TestDll, Field("dll").Text);
+	}
+
+	[Fact]
+	public void AssemblyPickedWithButtonListsItsClasses()
+	{
+		picked = Path.Combine(dir, TestDll);
+		Click("buttondll");
+
+		Assert.Equal(picked, Field("dll").Text);
+		Assert.Equal("Acme.Calc", Field("comboBoxClass").Text);
 	}
 
 	[Fact]
