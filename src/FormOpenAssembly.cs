@@ -269,7 +269,7 @@ namespace MercatorDotNet
 				PCount = Convert.ToInt32(dr["PCount"]);
 
 				// Parameter p is shown in labelp and optionp; only nine of each exist.
-				for (int p=1;p<=Convert.ToInt32(dr["PCount"]);p++)
+				for (int p=1;p<=Math.Min(PCount,9);p++)
 				{
 					ParameterInfo[] prm = (ParameterInfo[])dr["Params"];
 					this.Controls["label"+p].Text = prm[p-1].Name + " " + prm[p-1].ParameterType + " :";
@@ -439,7 +439,8 @@ namespace MercatorDotNet
 			else if (comboBoxClass.Text=="")
 				comboBoxClass.Focus();
 
-			else if (comboBoxMember.Text=="")
+			// A member with more parameters than the nine boxes cannot be linked.
+			else if (comboBoxMember.Text=="" | PCount>9)
 				comboBoxMember.Focus();
 
 			else 

@@ -159,7 +159,7 @@ public class FormOpenAssemblyTests : IDisposable
 		Assert.Equal(classes.Distinct(), classes);
 		Assert.Contains(nameof(FormOpenAssemblyTests), classes);
 		// Object's four methods are left out, fields are listed and consecutive overloads numbered.
-		Assert.Equal(new[] { "Add", "Add_2", "Clear", "Total", "get_Count", "set_Count" }, Items("comboBoxMember").OrderBy(m => m, StringComparer.Ordinal));
+		Assert.Equal(new[] { "Add", "Add_2", "Clear", "Sum", "Total", "get_Count", "set_Count" }, Items("comboBoxMember").OrderBy(m => m, StringComparer.Ordinal));
 
 		// Leaving the box again without an edit keeps the chosen class.
 		Choose("comboBoxClass", nameof(FormOpenAssemblyTests), "comboBox1_SelectionChangeCommitted");
@@ -223,6 +223,11 @@ public class FormOpenAssemblyTests : IDisposable
 		Choose("comboBoxMember", "Total", "comboBox2_SelectionChangeCommitted");
 		Assert.Empty(Visible("label"));
 		Assert.Empty(Visible("option"));
+
+		// Only nine boxes exist: a tenth parameter gets none, and the Member label keeps its text.
+		Choose("comboBoxMember", "Sum", "comboBox2_SelectionChangeCommitted");
+		Assert.Equal(9, Visible("option").Length);
+		Assert.Equal("&Member :", Field("label10").Text);
 	}
 
 	[Fact]
@@ -236,6 +241,13 @@ public class FormOpenAssemblyTests : IDisposable
 		Field("option1").Text = "1";
 		Click("ok");
 		Assert.Same(Field("option2"), form.ActiveControl);
+
+		// A member with more parameters than boxes cannot be linked.
+		Choose("comboBoxMember", "Sum", "comboBox2_SelectionChangeCommitted");
+		for (int i = 1; i <= 9; i++)
+			Field("option" + i).Text = "1";
+		Click("ok");
+		Assert.Same(Field("comboBoxMember"), form.ActiveControl);
 		Assert.False(form.IsDisposed);
 		Assert.False(File.Exists(link));
 	}
