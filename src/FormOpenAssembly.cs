@@ -133,17 +133,19 @@ namespace MercatorDotNet
 			int PosActu;
 
 			Assembly a=null;
+			Type[] types=null;
 			
 			try
 			{
 				a = Assembly.LoadFrom(AddDir(la_dll));
+				types = a.GetTypes();
 			}
 			catch
 			{
 				MessageBox.Show("This DLL is not an regular assembly !");				
 			}
 
-			if (a==null)
+			if (types==null)
 			{
 				dll.Text="";
 				comboBoxClass.Text="";
@@ -166,9 +168,6 @@ namespace MercatorDotNet
 			
 
 
-			Type[] types = a.GetTypes();
-			
-			
 			foreach(Type type in types)
 			{
 				MmName="???";

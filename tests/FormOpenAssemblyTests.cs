@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Windows.Forms;
 using MercatorDotNet;
 using Xunit;
@@ -173,6 +174,22 @@ public class FormOpenAssemblyTests : IDisposable
 		TypeAssembly(TestDll);
 		File.WriteAllText(link, "not an assembly");
 
+		TypeAssembly(Path.GetFileName(link));
+		Assert.Equal("This DLL is not an regular assembly !", message);
+		AssertCleared();
+
+		// An assembly whose class derives from one in a missing assembly loads, but its types do not.
+		AssemblyBuilder dep = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Dep"), AssemblyBuilderAccess.Save, dir);
+		TypeBuilder baseType = dep.DefineDynamicModule("Dep", "Dep.dll").DefineType("Base", TypeAttributes.Public);
+		baseType.CreateType();
+		dep.Save("Dep.dll");
+		AssemblyBuilder main = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Main"), AssemblyBuilderAccess.Save, dir);
+		main.DefineDynamicModule("Main", Path.GetFileName(link)).DefineType("Derived", TypeAttributes.Public, baseType).CreateType();
+		main.Save(Path.GetFileName(link));
+		File.Delete(Path.Combine(dir, "Dep.dll"));
+
+		TypeAssembly(TestDll);
+		message = null;
 		TypeAssembly(Path.GetFileName(link));
 		Assert.Equal("This DLL is not an regular assembly !", message);
 		AssertCleared();
