@@ -244,7 +244,8 @@ namespace MercatorDotNet
 			comboBoxMember.DisplayMember="MemberName";
 			comboBoxMember.ValueMember = "MemberName";
 
-			
+			// The path now loaded counts as unedited, whether typed, picked or read from the link file.
+			modifDll=false;
 			return true;
 		}
 
@@ -317,7 +318,7 @@ namespace MercatorDotNet
 				showMembers();
 			}
 
-			
+			of.Dispose();
 		}
 
 
@@ -404,11 +405,11 @@ namespace MercatorDotNet
 
 		private string RemoveDir(string f)
 		{
-			// Strips DirMerc and the following separator, ignoring case: with DirMerc "C:\Merc",
-			// "C:\Merc\lib\x.dll" becomes "lib\x.dll". The length check leaves at least one
-			// character after the separator.
+			// Strips DirMerc and the separator that must follow it, ignoring case: with DirMerc
+			// "C:\Merc", "C:\Merc\lib\x.dll" becomes "lib\x.dll" and "C:\Mercator\x.dll" stays
+			// whole. The length check leaves at least one character after the separator.
 			if (f.Length>DirMerc.Length+2)			
-				if (f.Substring(0,DirMerc.Length).ToUpper() == DirMerc.ToUpper()) 
+				if (f.Substring(0,DirMerc.Length).ToUpper() == DirMerc.ToUpper() & (f[DirMerc.Length]=='\\' | f[DirMerc.Length]=='/')) 
 					f= f.Substring(DirMerc.Length+1,f.Length-DirMerc.Length-1);
 
 			return f;
