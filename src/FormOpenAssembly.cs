@@ -284,7 +284,7 @@ namespace MercatorDotNet
 
 
 
-		private void comboBox1_SelectionChangeCommitted(object sender, System.EventArgs e)
+		private void comboBoxClass_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			DataTable dtf = dtAssemblyContent.Copy();
 			dtf.DefaultView.RowFilter = "FullName='" + comboBoxClass.Text + "'";
@@ -393,7 +393,7 @@ namespace MercatorDotNet
 			
 		}
 		
-		private void comboBox2_SelectionChangeCommitted(object sender, System.EventArgs e)
+		private void comboBoxMember_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			showMembers();
 		}
@@ -577,7 +577,7 @@ namespace MercatorDotNet
 			this.comboBoxClass.Name = "comboBoxClass";
 			this.comboBoxClass.Size = new System.Drawing.Size(242, 21);
 			this.comboBoxClass.TabIndex = 6;
-			this.comboBoxClass.SelectionChangeCommitted += new System.EventHandler(this.comboBox1_SelectionChangeCommitted);
+			this.comboBoxClass.SelectionChangeCommitted += new System.EventHandler(this.comboBoxClass_SelectionChangeCommitted);
 			// 
 			// comboBoxMember
 			// 
@@ -587,7 +587,7 @@ namespace MercatorDotNet
 			this.comboBoxMember.Name = "comboBoxMember";
 			this.comboBoxMember.Size = new System.Drawing.Size(242, 21);
 			this.comboBoxMember.TabIndex = 9;
-			this.comboBoxMember.SelectionChangeCommitted += new System.EventHandler(this.comboBox2_SelectionChangeCommitted);
+			this.comboBoxMember.SelectionChangeCommitted += new System.EventHandler(this.comboBoxMember_SelectionChangeCommitted);
 			// 
 			// module
 			// 

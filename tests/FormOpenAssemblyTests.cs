@@ -163,7 +163,7 @@ public class FormOpenAssemblyTests : IDisposable
 		Assert.Equal(new[] { "Add", "Add_2", "Clear", "Sum", "Total", "get_Count", "set_Count" }, Items("comboBoxMember").OrderBy(m => m, StringComparer.Ordinal));
 
 		// Leaving the box again without an edit keeps the chosen class.
-		Choose("comboBoxClass", nameof(FormOpenAssemblyTests), "comboBox1_SelectionChangeCommitted");
+		Choose("comboBoxClass", nameof(FormOpenAssemblyTests), "comboBoxClass_SelectionChangeCommitted");
 		Raise("dll_Leave");
 		Assert.Equal(nameof(FormOpenAssemblyTests), Field("comboBoxClass").Text);
 	}
@@ -201,7 +201,7 @@ public class FormOpenAssemblyTests : IDisposable
 		TypeAssembly(Path.Combine(dir, TestDll));
 		Assert.Equal("Acme.Calc", Field("comboBoxClass").Text);
 
-		Choose("comboBoxMember", "Clear", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Clear", "comboBoxMember_SelectionChangeCommitted");
 		Click("ok");
 
 		form = Open();
@@ -222,7 +222,7 @@ public class FormOpenAssemblyTests : IDisposable
 	public void ChoosingClassListsOnlyItsMembers()
 	{
 		TypeAssembly(TestDll);
-		Choose("comboBoxClass", nameof(FormOpenAssemblyTests), "comboBox1_SelectionChangeCommitted");
+		Choose("comboBoxClass", nameof(FormOpenAssemblyTests), "comboBoxClass_SelectionChangeCommitted");
 
 		string[] members = Items("comboBoxMember");
 		Assert.Contains(nameof(ChoosingClassListsOnlyItsMembers), members);
@@ -233,16 +233,16 @@ public class FormOpenAssemblyTests : IDisposable
 	public void ChoosingMemberShowsOneBoxPerParameter()
 	{
 		TypeAssembly(TestDll);
-		Choose("comboBoxMember", "Add", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Add", "comboBoxMember_SelectionChangeCommitted");
 		Assert.Equal(new[] { "a System.Int32 :", "b System.Int32 :" }, Visible("label"));
 		Assert.Equal(2, Visible("option").Length);
 
-		Choose("comboBoxMember", "Total", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Total", "comboBoxMember_SelectionChangeCommitted");
 		Assert.Empty(Visible("label"));
 		Assert.Empty(Visible("option"));
 
 		// Only nine boxes exist: a tenth parameter gets none, and the Member label keeps its text.
-		Choose("comboBoxMember", "Sum", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Sum", "comboBoxMember_SelectionChangeCommitted");
 		Assert.Equal(9, Visible("option").Length);
 		Assert.Equal("&Member :", Field("label10").Text);
 	}
@@ -254,13 +254,13 @@ public class FormOpenAssemblyTests : IDisposable
 		Assert.Same(Field("dll"), form.ActiveControl);
 
 		TypeAssembly(TestDll);
-		Choose("comboBoxMember", "Add", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Add", "comboBoxMember_SelectionChangeCommitted");
 		Field("option1").Text = "1";
 		Click("ok");
 		Assert.Same(Field("option2"), form.ActiveControl);
 
 		// A member with more parameters than boxes cannot be linked.
-		Choose("comboBoxMember", "Sum", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Sum", "comboBoxMember_SelectionChangeCommitted");
 		for (int i = 1; i <= 9; i++)
 			Field("option" + i).Text = "1";
 		Click("ok");
@@ -273,7 +273,7 @@ public class FormOpenAssemblyTests : IDisposable
 	public void OkWritesLinkFileThatPrepareReadsBack()
 	{
 		TypeAssembly(TestDll);
-		Choose("comboBoxMember", "Add", "comboBox2_SelectionChangeCommitted");
+		Choose("comboBoxMember", "Add", "comboBoxMember_SelectionChangeCommitted");
 		Field("option1").Text = "1";
 		Field("option2").Text = "2";
 		Field("iparams").Text = "x";
