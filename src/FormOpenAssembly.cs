@@ -42,7 +42,7 @@ namespace MercatorDotNet
 		private System.Windows.Forms.Label labelmodule;
 		private System.Windows.Forms.Label labeldll;
 		private System.Windows.Forms.Label labelclass;
-		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.Label labelmember;
 		private System.Windows.Forms.TextBox iparams;
 		private System.Windows.Forms.ToolTip toolTip1;
 
@@ -564,7 +564,7 @@ namespace MercatorDotNet
 			this.labelmodule = new System.Windows.Forms.Label();
 			this.labeldll = new System.Windows.Forms.Label();
 			this.labelclass = new System.Windows.Forms.Label();
-			this.label10 = new System.Windows.Forms.Label();
+			this.labelmember = new System.Windows.Forms.Label();
 			this.iparams = new System.Windows.Forms.TextBox();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.SuspendLayout();
@@ -841,15 +841,15 @@ namespace MercatorDotNet
 			this.labelclass.Text = "Class :";
 			this.labelclass.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
-			// label10
+			// labelmember
 			// 
-			this.label10.AutoSize = true;
-			this.label10.Location = new System.Drawing.Point(21, 227);
-			this.label10.Name = "label10";
-			this.label10.Size = new System.Drawing.Size(51, 13);
-			this.label10.TabIndex = 8;
-			this.label10.Text = "&Member :";
-			this.label10.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.labelmember.AutoSize = true;
+			this.labelmember.Location = new System.Drawing.Point(21, 227);
+			this.labelmember.Name = "labelmember";
+			this.labelmember.Size = new System.Drawing.Size(51, 13);
+			this.labelmember.TabIndex = 8;
+			this.labelmember.Text = "&Member :";
+			this.labelmember.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
 			// iparams
 			// 
@@ -871,7 +871,7 @@ namespace MercatorDotNet
 			this.CancelButton = this.cancel;
 			this.ClientSize = new System.Drawing.Size(670, 510);
 			this.Controls.Add(this.iparams);
-			this.Controls.Add(this.label10);
+			this.Controls.Add(this.labelmember);
 			this.Controls.Add(this.labelclass);
 			this.Controls.Add(this.labeldll);
 			this.Controls.Add(this.labelmodule);

@@ -244,7 +244,7 @@ public class FormOpenAssemblyTests : IDisposable
 		// Only nine boxes exist: a tenth parameter gets none, and the Member label keeps its text.
 		Choose("comboBoxMember", "Sum", "comboBoxMember_SelectionChangeCommitted");
 		Assert.Equal(9, Visible("option").Length);
-		Assert.Equal("&Member :", Field("label10").Text);
+		Assert.Equal("&Member :", Field("labelmember").Text);
 	}
 
 	[Fact]
