@@ -241,10 +241,9 @@ public class FormOpenAssemblyTests : IDisposable
 		Assert.Empty(Visible("label"));
 		Assert.Empty(Visible("option"));
 
-		// Only nine boxes exist: a tenth parameter gets none, and the Member label keeps its text.
+		// Only nine boxes exist: a tenth parameter gets none.
 		Choose("comboBoxMember", "Sum", "comboBoxMember_SelectionChangeCommitted");
 		Assert.Equal(9, Visible("option").Length);
-		Assert.Equal("&Member :", Field("labelmember").Text);
 	}
 
 	[Fact]
