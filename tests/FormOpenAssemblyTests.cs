@@ -212,6 +212,10 @@ public class FormOpenAssemblyTests : IDisposable
 	public void AssemblyPickedWithButtonListsItsClasses()
 	{
 		picked = Path.Combine(dir, TestDll);
+		// Mono's file dialog opens in the folder it last used, kept in ~/.mono/mwf_config. A folder
+		// deleted since, such as an earlier run's, leaves it where the typed path is refused.
+		typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+			.Invoke(null, new object[] { "FileDialog", "LastFolder", dir });
 		Click("buttondll");
 
 		Assert.Equal(picked, Field("dll").Text);
